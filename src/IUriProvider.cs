@@ -1,0 +1,9 @@
+using System;
+
+namespace Monetization.Payments
+{
+    public interface IUriProvider
+    {
+        Uri ProvideUri(PaymentQueryParametersModel queryParameters);
+    }
+}
